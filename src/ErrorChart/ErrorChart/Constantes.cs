@@ -1,0 +1,8 @@
+namespace ErrorChart.Controllers
+{
+    public struct Constantes
+    {
+        public const string Tabela = "Tabela";
+        public const string Grafico = "Grafico";
+    }
+}
