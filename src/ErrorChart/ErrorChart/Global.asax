@@ -1,0 +1,1 @@
+<%@ Application Inherits="ErrorChart.MvcApplication" Language="C#" %>

@@ -1,0 +1,28 @@
+#!/bin/bash
+# Builds and starts ErrorChart with ./run.sh, tests it over HTTP as a user calls it, then stops what it started.
+cd "$(dirname "$0")" || exit 1
+set -m
+./run.sh &
+app=$!
+trap 'kill -- -$app' EXIT
+url=http://127.0.0.1:8080
+until curl -s -o /dev/null $url/; do kill -0 $app 2>/dev/null || exit 1; sleep 1; done
+passed=0 failed=0
+check() { if "$@"; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAILED: $*"; fi; }
+
+getindex_answers_the_month_and_the_one_before() {
+    curl -sf "$url/Home/GetIndex?anoMesInicio=201303&anoMesFim=201304&id=Tabela" | python3 -c '
+import json, sys
+rows = json.load(sys.stdin)
+assert sorted(r["AnoMes"] for r in rows) == [201302, 201302, 201303, 201303], rows
+assert [r["Valor"] for r in rows if r["AnoMes"] == 201303 and r["Descricao"] == "Feminino"] == [2657.7], rows'
+}
+check getindex_answers_the_month_and_the_one_before
+
+getindex_refuses_a_period_without_start() {
+    [ "$(curl -s -o /dev/null -w '%{http_code}' "$url/Home/GetIndex?anoMesFim=201304&id=Tabela")" = 500 ]
+}
+check getindex_refuses_a_period_without_start
+
+echo "$passed passed, $failed failed"
+[ $failed = 0 ]
