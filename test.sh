@@ -24,5 +24,14 @@ getindex_refuses_a_period_without_start() {
 }
 check getindex_refuses_a_period_without_start
 
+page_shows_the_report_as_table_and_chart() {
+    local profile=$(mktemp -d) dom
+    dom=$(chromium --headless --no-sandbox --disable-gpu --disable-quic --no-first-run --disable-background-networking \
+        --disable-component-update --disable-sync --user-data-dir="$profile" --virtual-time-budget=10000 --dump-dom $url/ 2>/dev/null)
+    rm -rf "$profile"
+    for seen in 'gridcell">2657.7<' 'gridcell">2557.6<' 'fill="#1E5C85"' 'fill="#007D40"'; do grep -qF "$seen" <<<"$dom" || return 1; done
+}
+check page_shows_the_report_as_table_and_chart
+
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]
