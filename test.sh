@@ -6,7 +6,7 @@ set -m
 app=$!
 trap 'kill -- -$app' EXIT
 url=http://127.0.0.1:8080
-until curl -sf -o /dev/null $url/; do kill -0 $app 2>/dev/null || exit 1; sleep 1; done
+while [[ $(curl -s -o /dev/null -w '%{http_code}' $url/) =~ ^(000|502)$ ]]; do kill -0 $app 2>/dev/null || exit 1; sleep 1; done
 passed=0 failed=0
 check() { if "$@"; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAILED: $*"; fi; }
 
